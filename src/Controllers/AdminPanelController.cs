@@ -1,0 +1,459 @@
+using MvcApplication4.Models;
+using System;
+using System.IO;
+using System.Web;
+using System.Web.Mvc;
+
+namespace MvcApplication4.Controllers
+{
+    public class AdminPanelController : Controller
+    {
+        private IAdminPanelRepository repository;
+        public AdminPanelController(IAdminPanelRepository repo)
+        {
+            repository = repo;
+
+        }
+        public ActionResult adminmain()
+        {
+            if (Session["Admin"] != null)
+            {
+                int i = Convert.ToInt32(Session["Admin"]);
+                return View(repository.main(i));
+
+            }
+            else
+            {
+                return RedirectToAction("../Home/Index");
+            }
+        }
+        [HttpPost]
+        public ActionResult signup(mama p)
+        {
+            if (ModelState.IsValid)
+            {
+                p.admin.status ="inactive";
+                int i=repository.signUp(p.admin);
+                if (i < 0)
+                {
+                    TempData["AlertMessage"] = "Username already Exists. Try again...";
+                    return RedirectToAction("adminmain");
+                }
+                else
+                {
+                    TempData["AlertMessage"] = "Admin Added Successfully...";
+                    return RedirectToAction("adminmain");
+                }
+
+
+             
+            }
+            else
+            {
+                TempData["AlertMessage"] = "Some Error while adding Admin...";
+                return RedirectToAction("adminmain");
+            }
+
+        }
+        [HttpPost]
+        public ActionResult signin(mama m)
+        {
+            String addr = Request["a"];
+            bool flg = false;
+            if (m.admin.username != null && m.admin.password != null)
+            {
+                flg = true;
+            }
+            if (ModelState.IsValid || flg)
+            {
+                int i = repository.signIn(m, addr);
+                if (i > 0)
+                {
+                    Session["Admin"] = i;
+                    return RedirectToAction("adminmain");
+                }
+                if (i < 0)
+                {
+                    TempData["AlertMessage"] = "Invalid Username or Password....";
+                    return RedirectToAction("../Home/Index");
+                }
+                if (i == 0)
+                {
+                    TempData["AlertMessage"] = "Check your Mail to get tour Password...";
+                    return RedirectToAction("../Home/Index");
+                }
+
+                return RedirectToAction("../Home/Index");
+
+            }
+            else
+            {
+                TempData["AlertMessage"] = "Inavlid Input or Some fields are missing....";
+                return RedirectToAction("../Home/Index");
+            }
+
+        }
+        public ActionResult logout()
+        {
+            if (Session["Admin"] != null)
+            {
+                 repository.signOut();
+                Session["Admin"] = null;
+                return RedirectToAction("../Home/Index");
+            }
+            else
+            {
+
+                return RedirectToAction("adminmain");
+            }
+        }
+        [HttpPost]
+        public ActionResult chng(mama p)
+        {
+            String newPass = Request["nPass"];
+            String cPass = Request["conPass"];
+            bool flg = false;
+            if (p.admin.username != null && p.admin.password != null)
+            {
+                flg = true;
+            }
+
+            if (ModelState.IsValid||flg)
+            {
+                if (newPass == cPass && newPass != null && cPass != null)
+                {
+
+                    int i = repository.change(p.admin, newPass, cPass);
+                    if (i == 0)
+                    {
+                        TempData["AlertMessage"] = "Password changed successfully";
+                        return RedirectToAction("adminmain");
+                    }
+                    else
+                    {
+                        TempData["AlertMessage"] = "Username or Password is Incorrect....";
+                        return RedirectToAction("adminmain");       
+                        }
+                }
+                else
+                {
+                    TempData["AlertMessage"] = "New Password and Confirm Password fields are not same or Valid ....";
+                    return RedirectToAction("adminmain");   
+                }
+            }
+            else
+            {
+                TempData["AlertMessage"] = "Some fields are missing or Invalid Input....";
+                return RedirectToAction("adminmain");
+            }
+        }
+        public ActionResult news()
+        {
+            int i = Convert.ToInt32(Session["Admin"]);
+            return View(repository.adminNews(i));
+
+        }
+        [HttpPost]
+        public ActionResult MnewNews(mama p)                                     //<-------------------Main news page News Insert---------------------
+        {
+            string p1 = "";
+            if (Request.Files[0].ContentLength > 0)
+            {
+                var picture = Request.Files[0];
+                String savePath = "~/images/";
+                bool isExists = System.IO.Directory.Exists(Server.MapPath(savePath));
+                if (!isExists)
+                {
+                    System.IO.Directory.CreateDirectory(Server.MapPath(savePath));
+                }
+                picture.SaveAs(Server.MapPath("~/images/" + Path.GetFileName(picture.FileName)));
+                p1 = "../images//" + Path.GetFileName(picture.FileName);
+
+            }
+            repository.MnewNewsI(p.Mnew,p1);
+            return RedirectToAction("adminmain");
+        }
+        [HttpPost]
+        public ActionResult TnewNews(mama m)                                  //<-----------------Transfer News Page useful---------------------------------
+        {
+            repository.TnewNewsI(m.Tnew);
+            
+            return RedirectToAction("adminmain");
+        }
+        [HttpPost]
+        public ActionResult MnewNewsEdit(MainN nW, mama p)    //<------------------news Edit Main News---------------------------------
+        {
+            p.Mnew.heading = nW.heading;
+            p.Mnew.Description = nW.Description;
+            p.Mnew.detail = nW.detail;
+            if(p.Mnew.heading != null || p.Mnew.Description != null || p.Mnew.detail != null)
+            {
+                repository.MeditNewsI(p.Mnew);
+            }
+            else
+            {
+                TempData["AlertMessage"] = "Some Error while Editing News...";
+            }
+            return RedirectToAction("adminmain");
+
+
+        }
+        [HttpPost]
+        public ActionResult TnewNewsEdit(TransferN nW, mama p)             //<-----------------News Edit Transfer News--------------------
+        {
+            p.Tnew.date = nW.date;
+            p.Tnew.news = nW.news;
+            p.Tnew.detail = nW.detail;
+
+            if(p.Tnew.date != null || p.Tnew.news != null || p.Tnew.detail != null)
+            {
+                repository.TeditNewsI(nW);
+            }
+            else
+            {
+                TempData["AlertMessage"] = "Some Error while Editing Transfer News...";
+            }
+            return RedirectToAction("adminmain");
+
+
+        }
+        public ActionResult editNews()                               //<----------------------------------news Edit---------------------
+        {
+            int i = Convert.ToInt32(Session["Admin"]);
+            return View(repository.editNewsPage(i));
+        }
+        public ActionResult schedule()                                                          //<----------------------------------schedule ------
+        {
+            int i = Convert.ToInt32(Session["Admin"]);
+            return View(repository.schedule(i));
+        }
+        public ActionResult deleteTeams(mama m)                 //<----------------------------Delete teams-------------------------
+        {
+
+            int i = repository.deleteT(m.team.Id);
+            if (i == 0)
+            {
+                TempData["AlertMessage"] = "Team Deleted Successfully....";
+                return RedirectToAction("adminmain");
+            }
+            else
+            {
+                TempData["AlertMessage"] = "Inavlid Input or the team Id you entered doesn't exist....";
+                return RedirectToAction("adminmain");
+            }
+        }
+        public ActionResult result()                                    //<---------------------------result------------------------
+        {
+            int i = Convert.ToInt32(Session["Admin"]);
+            return View(repository.resul(i));
+        }
+        [HttpPost]
+        public ActionResult addResult(mama m)                 //<---------------------ADD Result Result-------------------------------
+        {
+            if (ModelState.IsValid)
+            {
+                int i = repository.addResul(m.Result);
+                if (i == 0)
+                {
+                    TempData["AlertMessage"] = "New Result is added ....";
+                    return RedirectToAction("adminmain");
+                }
+                else
+                {
+                    TempData["AlertMessage"] = "Error while adding new result ....";
+                    return RedirectToAction("result");
+                }
+            }
+            else
+            {
+                TempData["AlertMessage"] = "Error While adding new result ....";
+                return RedirectToAction("result");
+            }
+        }
+        [HttpPost]
+        public ActionResult updateResult(mama m)                 //<--------------------------UPDATE Result Result------------------------------
+        {
+            if (ModelState.IsValid  )
+            {
+
+                int i = repository.addResul(m.Result);
+                if (i == 1)
+                {
+                    TempData["AlertMessage"] = " Result Updated ....";
+                    return RedirectToAction("adminmain");
+                }
+                else
+                {
+                    TempData["AlertMessage"] = "Error while updating new result ....";
+                    return RedirectToAction("result");
+                }
+            }
+            else
+            {
+                TempData["AlertMessage"] = "Error While updating new result ....";
+                return RedirectToAction("result");
+            }
+        }
+        public ActionResult adminPhoto()                 //<------------------------Photo page--------------------------------
+        {
+            int i = Convert.ToInt32(Session["Admin"]);
+            return View(repository.photo(i));
+        }
+        public ActionResult adminPhoto1(mama m)             //<---------------------------adding new Photos-------------------------
+        {
+            if (ModelState.IsValid)
+            {
+                int i = Convert.ToInt32(Session["Admin"]);
+                int id1 = m.Photo.Id;
+                string p1 = "";
+                if (Request.Files[0].ContentLength > 0)
+                {
+                    var picture1 = Request.Files[0];
+                    string savePath = "~/images/";
+                    bool isExists = System.IO.Directory.Exists(Server.MapPath(savePath));
+                    if (!isExists)
+                    {
+                        System.IO.Directory.CreateDirectory(Server.MapPath(savePath));
+                    }
+                    picture1.SaveAs(Server.MapPath("~/images/" + Path.GetFileName(picture1.FileName)));
+                    p1 = "../images/" + Path.GetFileName(picture1.FileName);
+
+                }
+                repository.uploadPhoto(id1, p1);
+
+                return RedirectToAction("adminmain");
+            }
+            else
+            {
+                TempData["AlertMessage"] = "Inavlid Input or Some fields are missing....";
+                return RedirectToAction("adminmain");
+            }
+        }
+        public ActionResult adminVideo()                 //<-------------------------------Video page-----------------------------
+        {
+            int i = Convert.ToInt32(Session["Admin"]);
+            return View(repository.video(i));
+        }
+        public ActionResult adminVideo1(mama m)             //<-------------------------Adding new Videos------------------------------
+        {
+         
+            int i = Convert.ToInt32(Session["Admin"]);
+            int id1 = m.Video.Id;
+            string p1 = "";
+            if (Request.Files[0].ContentLength > 0)
+            {
+                var picture1 = Request.Files[0];
+                string savePath = "~/Videoss/";
+                bool isExists = System.IO.Directory.Exists(Server.MapPath(savePath));
+                if (!isExists)
+                {
+                    System.IO.Directory.CreateDirectory(Server.MapPath(savePath));
+                }
+                picture1.SaveAs(Server.MapPath("~/Videoss/" + Path.GetFileName(picture1.FileName)));
+                p1 = "../Videoss/" + Path.GetFileName(picture1.FileName);
+
+            }
+            repository.uploadVideo(id1, p1);
+
+            return RedirectToAction("adminmain");
+        }
+        public ActionResult deleteUser(string[] c)             //<-----------------------users Delete----------------------------
+        {
+          
+                repository.deleteU(c);
+                TempData["AlertMessage"] = "User Deleted Successfully....";
+                return RedirectToAction("Index");
+        }
+        public ActionResult deleteAdmi(mama m)                  //<------------------Delete Admin--------------------------------
+        {
+            bool flg = false;
+            if (m.admin.username != null)
+            {
+                flg = true;
+            }
+            if (ModelState.IsValid || flg)
+            {
+                int i = repository.deleteAdmi(m.admin.username);
+                if (i == 0 )
+                {
+                    TempData["AlertMessage"] = "Admin Deleted Succesfully....";
+                    return RedirectToAction("adminmain");
+                }
+                else
+                {
+                    TempData["AlertMessage"] = "Error in deleting Admin or Username is not valid....";
+                    return RedirectToAction("adminmain");
+                }
+            }
+            else
+            {
+                TempData["AlertMessage"] = "Inavlid Input or Some fields are missing....";
+                return RedirectToAction("adminmain");
+            }
+        }
+        public ActionResult adminSearch()                           //<------------------------Search admin page-------------------
+        {
+            if (Session["Admin"] != null)
+            {
+                int i = Convert.ToInt32(Session["Admin"]);
+                return View(repository.main(i));
+            }
+            else
+            {
+                return RedirectToAction("../Home/Index");
+            }
+        }
+        public JsonResult  CheckUsername()              //<--------------------CheckUsername for ajax------------------
+        {
+            string Username = Request["username"];
+            int br = repository.CheckUsernameA(Username);
+            if (br == 0)
+            {
+                return Json(true, JsonRequestBehavior.AllowGet);
+            }
+            else
+            {
+                return Json(false, JsonRequestBehavior.AllowGet);
+            }
+        }
+        public ActionResult dashboard()                      //<------------------------dashBoard----------------------
+        {
+            if (Session["Admin"] != null)
+            {
+                int i = Convert.ToInt32(Session["Admin"]);
+                return View(repository.main(i));
+            }
+            else
+            {
+                return RedirectToAction("../Home/Index");
+            }
+        }
+        public JsonResult searchResult()
+        {
+            string name = Request["latestQuery"];
+
+            if (name == "ADMIN")
+            {
+                return Json(repository.getAdminList(), JsonRequestBehavior.AllowGet);
+            }
+            if (name == "USER")
+            {
+                return Json(repository.getUserList(), JsonRequestBehavior.AllowGet);
+            }
+            if (name == "TEAM")
+            {
+                return Json(repository.getTeamList(), JsonRequestBehavior.AllowGet);
+            }
+            if (name == "RESULT")
+            {
+                return Json(repository.getResultList(), JsonRequestBehavior.AllowGet);
+            }
+            else
+            {
+                return Json(false, JsonRequestBehavior.AllowGet);
+            }
+        }
+
+
+    }
+}

@@ -1,0 +1,30 @@
+using MvcApplication4.Models;
+using System;
+using System.Web;
+using System.Web.Mvc;
+
+namespace MvcApplication4.Controllers
+{
+    public class RankingController : Controller
+    {
+        private IRankingRepository repository;
+        public RankingController(IRankingRepository repo)
+        {
+            repository = repo;
+
+        }
+        public ActionResult rank()
+        {
+            if(Session["Id"] != null || Session["Admin"] != null)
+            {
+                return View(repository.start());
+            }
+            else
+            {
+                TempData["AlertMessage"] = "Only login users ....";
+                return RedirectToAction("../Home/Index");
+
+            }
+        }
+    }
+}
