@@ -2,7 +2,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace MvcApplication4.Models
 {
-    public class Admin
+    public partial class Admin
     {
         public int Id { get; set; }
         [Required(ErrorMessage = "First Name")]
