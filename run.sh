@@ -8,7 +8,7 @@ set -e
 top=$(cd "$(dirname "$0")" && pwd)
 site=$top/src
 run=$top/.run
-mkdir -p "$run/mail" "$run/tmp"
+mkdir -p "$run/tmp"
 trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
 dotnet build "$site/MvcApplication4.csproj" -nologo -v q
 

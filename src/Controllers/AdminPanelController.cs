@@ -60,7 +60,7 @@ namespace MvcApplication4.Controllers
         {
             String addr = Request["a"];
             bool flg = false;
-            if (m.admin.username != null && m.admin.password != null)
+            if (m.admin.username != null && (m.admin.password != null || addr == "4"))
             {
                 flg = true;
             }

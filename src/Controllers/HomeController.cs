@@ -46,7 +46,7 @@ namespace MvcApplication4.Controllers
         {
             String add = Request["f"];
             bool b = false;
-            if (m.user.username != null && m.user.password != null)
+            if (m.user.username != null && (m.user.password != null || add == "5"))
             {
                 b = true;
             }

@@ -82,11 +82,8 @@ namespace MvcApplication4.Models
                         mail.Body = p;
                         mail.IsBodyHtml = true;
                         SmtpClient smtp = new SmtpClient();
-                        smtp.Host = "smtp.gmail.com";
-                        smtp.Port = 587;
                         smtp.UseDefaultCredentials = false;
                         smtp.Credentials = new System.Net.NetworkCredential("noreply@mail.example", "<smtp-password>");// Enter seders User name and password
-                        smtp.EnableSsl = true;
                         smtp.Send(mail);
                         return 0;
                        

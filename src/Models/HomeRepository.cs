@@ -69,11 +69,8 @@ namespace MvcApplication4.Models
                     s.IsBodyHtml = true;
 
                     System.Net.Mail.SmtpClient S = new System.Net.Mail.SmtpClient();
-                    S.Host = "smtp.gmail.com";
-                    S.Port = 587;
                     S.UseDefaultCredentials = false;
                     S.Credentials = new System.Net.NetworkCredential("sender@mail.example", "SMTP_PASSWORD");
-                    S.EnableSsl = true;
 
 
                     S.Send(s);
