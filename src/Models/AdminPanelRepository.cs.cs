@@ -564,6 +564,7 @@ namespace MvcApplication4.Models
                 using (Database1Entities6 db = new Database1Entities6())
                 {
                     List<Team> list = new List<Team>();
+                    db.Configuration.ProxyCreationEnabled = false;
                     list = db.Teams.Select(x => x).ToList();
                     return list;
                 }
@@ -583,6 +584,7 @@ namespace MvcApplication4.Models
                 using (Database1Entities6 db = new Database1Entities6())
                 {
                     List<re> list = new List<re>();
+                    db.Configuration.ProxyCreationEnabled = false;
                     list = db.res.Select(x => x).ToList();
                     return list;
                 }

@@ -1,0 +1,120 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace MvcApplication4.Tests
+{
+    public class AdminTests
+    {
+        public static Site SignedIn(string name = "admin", string password = "admin123")
+        {
+            var site = new Site();
+            site.Post("/AdminPanel/signin", "admin.username", name, "admin.password", password);
+            return site;
+        }
+
+        public static string AddAdmin(Site site, string name)
+        {
+            return site.Post("/AdminPanel/signup", "admin.Fname", "Bo", "admin.Lname", "Kim", "admin.DOB", "1990-01-01", "admin.Gender", "Male",
+                "admin.email", name + "@club.example", "admin.username", name, "admin.password", "pw-" + name);
+        }
+
+        [Fact]
+        public void AdminPagesAreForSignedInAdminsOnly()
+        {
+            var visitor = new Site();
+            foreach (var page in new[] { "/AdminPanel/adminmain", "/AdminPanel/dashboard", "/AdminPanel/adminSearch" })
+            {
+                visitor.Get(page);
+                Assert.Equal("/Home/Index", visitor.LastPath);
+            }
+            var site = SignedIn();
+            Assert.Contains("Signed in as <strong>admin</strong>", site.Get("/AdminPanel/adminmain"));
+            Assert.Equal("/AdminPanel/adminmain", site.LastPath);
+            site.Get("/AdminPanel/logout");
+            site.Get("/AdminPanel/dashboard");
+            Assert.Equal("/Home/Index", site.LastPath);
+        }
+
+        [Fact]
+        public void AddedAdminSignsInChangesPasswordAndIsDeleted()
+        {
+            var site = SignedIn();
+            string name = Site.NewName("a");
+            Assert.Contains("Admin Added Successfully...", AddAdmin(site, name));
+            Assert.Contains("Signed in as <strong>" + name + "</strong>", SignedIn(name, "pw-" + name).Get("/AdminPanel/adminmain"));
+            Assert.Contains("Password changed successfully",
+                site.Post("/AdminPanel/chng", "admin.username", name, "admin.password", "pw-" + name, "nPass", "new", "conPass", "new"));
+            Assert.Contains("Signed in as <strong>" + name + "</strong>", SignedIn(name, "new").Get("/AdminPanel/adminmain"));
+            Assert.Contains("Admin Deleted Succesfully....", site.Post("/AdminPanel/deleteAdmi", "admin.username", name));
+            Assert.Contains("Invalid Username or Password....", new Site().Post("/AdminPanel/signin", "admin.username", name, "admin.password", "new"));
+        }
+
+        [Fact]
+        public void AdminFormsRefuseWrongInput()
+        {
+            var site = SignedIn();
+            string name = Site.NewName("a");
+            AddAdmin(site, name);
+            Assert.Contains("Invalid Username or Password....", new Site().Post("/AdminPanel/signin", "admin.username", name, "admin.password", "wrong"));
+            Assert.Contains("Username already Exists. Try again...", AddAdmin(site, name));
+            Assert.Contains("Some Error while adding Admin...", site.Post("/AdminPanel/signup", "admin.Fname", "Bo", "admin.username", Site.NewName("a")));
+            Assert.Contains("Username or Password is Incorrect....",
+                site.Post("/AdminPanel/chng", "admin.username", name, "admin.password", "wrong", "nPass", "new", "conPass", "new"));
+            Assert.Contains("New Password and Confirm Password fields are not same or Valid ....",
+                site.Post("/AdminPanel/chng", "admin.username", name, "admin.password", "pw-" + name, "nPass", "new", "conPass", "other"));
+            Assert.Contains("Error in deleting Admin or Username is not valid....", site.Post("/AdminPanel/deleteAdmi", "admin.username", Site.NewName("x")));
+        }
+
+        [Fact]
+        public void ForgottenAdminPasswordIsMailed()
+        {
+            var site = SignedIn();
+            string name = Site.NewName("a");
+            AddAdmin(site, name);
+            Assert.Contains("Check your Mail to get tour Password...", new Site().Post("/AdminPanel/signin", "admin.username", name, "a", "4"));
+            Assert.Contains("Your Password is pw-" + name, Site.MailTo(name + "@club.example"));
+        }
+
+        [Fact]
+        public void CheckUsernameTellsTakenFromFree()
+        {
+            var site = new Site();
+            Assert.Equal("false", site.Get("/AdminPanel/CheckUsername?username=admin"));
+            Assert.Equal("true", site.Get("/AdminPanel/CheckUsername?username=" + Site.NewName("x")));
+        }
+
+        [Fact]
+        public void DashboardCountsMaleAndActiveUsers()
+        {
+            var site = SignedIn();
+            string before = site.Get("/AdminPanel/dashboard");
+            var user = new Site();
+            string name = Site.NewName("u");
+            AccountTests.Register(user, name, "Male");
+            user.Post("/Home/signIn", "user.username", name, "user.password", "pw-" + name);
+            string after = site.Get("/AdminPanel/dashboard");
+            Assert.Equal(Count(before, "gend") + 1, Count(after, "gend"));
+            Assert.Equal(Count(before, "active") + 1, Count(after, "active"));
+        }
+
+        private static int Count(string page, string id)
+        {
+            return int.Parse(Regex.Match(page, "id=\"" + id + "\">(\\d+)<").Groups[1].Value);
+        }
+
+        [Fact]
+        public void SearchAnswersRowsAsJson()
+        {
+            var site = SignedIn();
+            string team = PublicPagesTests.TeamId();
+            AccountTests.Register(new Site(), Site.NewName("u"));
+            site.Post("/Schedule/addTeam", "team.Id", team, "team.name", "Searched");
+            site.Post("/AdminPanel/addResult", "Result.TeamId", team, "Result.win", "1", "Result.lose", "0", "Result.tie", "0");
+            Assert.Contains("\"username\":\"admin\"", site.Get("/AdminPanel/searchResult?latestQuery=ADMIN"));
+            Assert.Contains("\"gender\":", site.Get("/AdminPanel/searchResult?latestQuery=USER"));
+            Assert.Contains("\"name\":\"Searched\"", site.Get("/AdminPanel/searchResult?latestQuery=TEAM"));
+            Assert.Contains("\"TeamId\":" + team, site.Get("/AdminPanel/searchResult?latestQuery=RESULT"));
+            Assert.Equal("false", site.Get("/AdminPanel/searchResult?latestQuery=OTHER"));
+        }
+    }
+}
