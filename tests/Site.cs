@@ -35,10 +35,10 @@ namespace MvcApplication4.Tests
             return Read(client.PostAsync(path, new FormUrlEncodedContent(pairs)).Result);
         }
 
-        public string Upload(string path, string fileName, byte[] file, params string[] fields)
+        public string Upload(string path, string field, string fileName, byte[] file, params string[] fields)
         {
             var content = new MultipartFormDataContent();
-            content.Add(new ByteArrayContent(file), "file", fileName);
+            content.Add(new ByteArrayContent(file), field, fileName);
             for (int i = 0; i < fields.Length; i += 2)
                 content.Add(new StringContent(fields[i + 1]), fields[i]);
             return Read(client.PostAsync(path, content).Result);

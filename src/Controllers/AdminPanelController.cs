@@ -276,7 +276,7 @@ namespace MvcApplication4.Controllers
             if (ModelState.IsValid  )
             {
 
-                int i = repository.addResul(m.Result);
+                int i = repository.updateR(m.Result);
                 if (i == 1)
                 {
                     TempData["AlertMessage"] = " Result Updated ....";
@@ -362,7 +362,7 @@ namespace MvcApplication4.Controllers
           
                 repository.deleteU(c);
                 TempData["AlertMessage"] = "User Deleted Successfully....";
-                return RedirectToAction("Index");
+                return RedirectToAction("adminmain");
         }
         public ActionResult deleteAdmi(mama m)                  //<------------------Delete Admin--------------------------------
         {

@@ -230,16 +230,16 @@ namespace MvcApplication4.Models
                 {
 
                     MainN t = db.MainNs.FirstOrDefault(x => x.tickerNo == n.tickerNo);
-                    if (n.heading != "")
+                    if (!string.IsNullOrEmpty(n.heading))
                     {
                         t.heading = n.heading;
                     }
-                    if (n.Description != "")
+                    if (!string.IsNullOrEmpty(n.Description))
                     {
                         t.Description = n.Description;
 
                     }
-                    if (n.detail != "")
+                    if (!string.IsNullOrEmpty(n.detail))
                     {
                         t.detail = n.detail;
                     }
@@ -273,15 +273,15 @@ namespace MvcApplication4.Models
                 {
 
                     TransferN tt = db.TransferNs.FirstOrDefault(x => x.Id == n.Id);
-                    if (n.date != "")
+                    if (!string.IsNullOrEmpty(n.date))
                     {
                         tt.date = n.date;
                     }
-                    if (n.news != "")
+                    if (!string.IsNullOrEmpty(n.news))
                     {
                         tt.news = n.news;
                     }
-                    if (n.detail != "")
+                    if (!string.IsNullOrEmpty(n.detail))
                     {
                         tt.detail = n.detail;
                     }
@@ -330,8 +330,9 @@ namespace MvcApplication4.Models
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    re rw = db.res.First(x => x.TeamId == id);
-                    db.res.Remove(rw);
+                    re rw = db.res.FirstOrDefault(x => x.TeamId == id);
+                    if (rw != null)
+                        db.res.Remove(rw);
                     Team tee = db.Teams.FirstOrDefault(x => x.Id == id);
 
                     if (tee != null)
