@@ -10,11 +10,11 @@ namespace MvcApplication4.Tests
                 "user.email", name + "@club.example", "user.username", name, "user.password", "pw-" + name);
         }
 
-        public static Site SignedIn()
+        public static Site SignedIn(string gender = "Female")
         {
             var site = new Site();
             string name = Site.NewName("u");
-            Register(site, name);
+            Register(site, name, gender);
             site.Post("/Home/signIn", "user.username", name, "user.password", "pw-" + name);
             return site;
         }

@@ -88,10 +88,7 @@ namespace MvcApplication4.Tests
         {
             var site = SignedIn();
             string before = site.Get("/AdminPanel/dashboard");
-            var user = new Site();
-            string name = Site.NewName("u");
-            AccountTests.Register(user, name, "Male");
-            user.Post("/Home/signIn", "user.username", name, "user.password", "pw-" + name);
+            AccountTests.SignedIn("Male");
             string after = site.Get("/AdminPanel/dashboard");
             Assert.Equal(Count(before, "gend") + 1, Count(after, "gend"));
             Assert.Equal(Count(before, "active") + 1, Count(after, "active"));
