@@ -22,7 +22,8 @@ namespace MvcApplication4.Tests
         public void AdminPagesAreForSignedInAdminsOnly()
         {
             var visitor = new Site();
-            foreach (var page in new[] { "/AdminPanel/adminmain", "/AdminPanel/dashboard", "/AdminPanel/adminSearch" })
+            foreach (var page in new[] { "/AdminPanel/adminmain", "/AdminPanel/dashboard", "/AdminPanel/adminSearch", "/AdminPanel/news",
+                "/AdminPanel/editNews", "/AdminPanel/schedule", "/AdminPanel/result", "/AdminPanel/adminPhoto", "/AdminPanel/adminVideo" })
             {
                 visitor.Get(page);
                 Assert.Equal("/Home/Index", visitor.LastPath);
@@ -63,6 +64,34 @@ namespace MvcApplication4.Tests
             Assert.Contains("New Password and Confirm Password fields are not same or Valid ....",
                 site.Post("/AdminPanel/chng", "admin.username", name, "admin.password", "pw-" + name, "nPass", "new", "conPass", "other"));
             Assert.Contains("Error in deleting Admin or Username is not valid....", site.Post("/AdminPanel/deleteAdmi", "admin.username", Site.NewName("x")));
+        }
+
+        [Fact]
+        public void AdminActionsNeedAnAdminSession()
+        {
+            var site = SignedIn();
+            var visitor = new Site();
+            string kept = Site.NewName("a"), added = Site.NewName("a"), user = Site.NewName("u"), team = Site.NewName("Team"), file = Site.NewName("f");
+            string teamId = PublicPagesTests.TeamId();
+            AddAdmin(site, kept);
+            AccountTests.Register(visitor, user);
+            site.Post("/Schedule/addTeam", "team.Id", teamId, "team.name", team);
+            string userId = Regex.Match(site.Get("/AdminPanel/adminmain"), "value=\"(\\d+)\" /> \\d+ " + user + ":").Groups[1].Value;
+            AddAdmin(visitor, added);
+            visitor.Post("/AdminPanel/deleteAdmi", "admin.username", kept);
+            visitor.Get("/AdminPanel/deleteUser?c=" + userId);
+            visitor.Post("/AdminPanel/deleteTeams", "team.Id", teamId);
+            visitor.Upload("/AdminPanel/MnewNews", "Mnew.imgPath", file + ".png", ContentTests.Png, "Mnew.tickerNo", "6", "Mnew.heading", file,
+                "Mnew.Description", "D", "Mnew.detail", "D");
+            visitor.Upload("/AdminPanel/adminPhoto1", "Photo.path", file + ".png", ContentTests.Png, "Photo.Id", "6");
+            visitor.Upload("/AdminPanel/adminVideo1", "Video.urlstring", file + ".mp4", ContentTests.Png, "Video.Id", "3");
+            Assert.Equal("false", visitor.Get("/AdminPanel/searchResult?latestQuery=ADMIN"));
+            string admins = site.Get("/AdminPanel/searchResult?latestQuery=ADMIN");
+            Assert.Contains("\"username\":\"" + kept + "\"", admins);
+            Assert.DoesNotContain(added, admins);
+            Assert.Contains(" " + user + ":", site.Get("/AdminPanel/adminmain"));
+            Assert.Contains(team, site.Get("/AdminPanel/searchResult?latestQuery=TEAM"));
+            Assert.DoesNotContain(file, site.Get("/") + site.Get("/Photo/Photo") + site.Get("/Video/mera"));
         }
 
         [Fact]

@@ -5,7 +5,7 @@ namespace MvcApplication4.Tests
 {
     public class ContentTests
     {
-        private static readonly byte[] Png = System.Convert.FromBase64String(
+        internal static readonly byte[] Png = System.Convert.FromBase64String(
             "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8DwHwAFBQIAX8jx0gAAAABJRU5ErkJggg==");
 
         [Fact]

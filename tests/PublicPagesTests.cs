@@ -14,6 +14,9 @@ namespace MvcApplication4.Tests
                 Assert.Contains("Only login users ....", site.Get(page));
                 Assert.Equal("/Home/Index", site.LastPath);
             }
+            string team = Site.NewName("Team");
+            site.Post("/Schedule/addTeam", "team.Id", TeamId(), "team.name", team);
+            Assert.DoesNotContain(team, AccountTests.SignedIn().Get("/Schedule/sche"));
         }
 
         [Fact]

@@ -30,6 +30,8 @@ namespace MvcApplication4.Controllers
         [HttpPost]
         public ActionResult signup(mama p)
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             if (ModelState.IsValid)
             {
                 p.admin.status ="inactive";
@@ -149,6 +151,8 @@ namespace MvcApplication4.Controllers
         }
         public ActionResult news()
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             int i = Convert.ToInt32(Session["Admin"]);
             return View(repository.adminNews(i));
 
@@ -156,6 +160,8 @@ namespace MvcApplication4.Controllers
         [HttpPost]
         public ActionResult MnewNews(mama p)                                     //<-------------------Main news page News Insert---------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             string p1 = "";
             if (Request.Files[0].ContentLength > 0)
             {
@@ -176,6 +182,8 @@ namespace MvcApplication4.Controllers
         [HttpPost]
         public ActionResult TnewNews(mama m)                                  //<-----------------Transfer News Page useful---------------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             repository.TnewNewsI(m.Tnew);
             
             return RedirectToAction("adminmain");
@@ -183,6 +191,8 @@ namespace MvcApplication4.Controllers
         [HttpPost]
         public ActionResult MnewNewsEdit(MainN nW, mama p)    //<------------------news Edit Main News---------------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             p.Mnew.heading = nW.heading;
             p.Mnew.Description = nW.Description;
             p.Mnew.detail = nW.detail;
@@ -201,6 +211,8 @@ namespace MvcApplication4.Controllers
         [HttpPost]
         public ActionResult TnewNewsEdit(TransferN nW, mama p)             //<-----------------News Edit Transfer News--------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             p.Tnew.date = nW.date;
             p.Tnew.news = nW.news;
             p.Tnew.detail = nW.detail;
@@ -219,16 +231,22 @@ namespace MvcApplication4.Controllers
         }
         public ActionResult editNews()                               //<----------------------------------news Edit---------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             int i = Convert.ToInt32(Session["Admin"]);
             return View(repository.editNewsPage(i));
         }
         public ActionResult schedule()                                                          //<----------------------------------schedule ------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             int i = Convert.ToInt32(Session["Admin"]);
             return View(repository.schedule(i));
         }
         public ActionResult deleteTeams(mama m)                 //<----------------------------Delete teams-------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
 
             int i = repository.deleteT(m.team.Id);
             if (i == 0)
@@ -244,12 +262,16 @@ namespace MvcApplication4.Controllers
         }
         public ActionResult result()                                    //<---------------------------result------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             int i = Convert.ToInt32(Session["Admin"]);
             return View(repository.resul(i));
         }
         [HttpPost]
         public ActionResult addResult(mama m)                 //<---------------------ADD Result Result-------------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             if (ModelState.IsValid)
             {
                 int i = repository.addResul(m.Result);
@@ -273,6 +295,8 @@ namespace MvcApplication4.Controllers
         [HttpPost]
         public ActionResult updateResult(mama m)                 //<--------------------------UPDATE Result Result------------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             if (ModelState.IsValid  )
             {
 
@@ -296,11 +320,15 @@ namespace MvcApplication4.Controllers
         }
         public ActionResult adminPhoto()                 //<------------------------Photo page--------------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             int i = Convert.ToInt32(Session["Admin"]);
             return View(repository.photo(i));
         }
         public ActionResult adminPhoto1(mama m)             //<---------------------------adding new Photos-------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             if (ModelState.IsValid)
             {
                 int i = Convert.ToInt32(Session["Admin"]);
@@ -331,11 +359,15 @@ namespace MvcApplication4.Controllers
         }
         public ActionResult adminVideo()                 //<-------------------------------Video page-----------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             int i = Convert.ToInt32(Session["Admin"]);
             return View(repository.video(i));
         }
         public ActionResult adminVideo1(mama m)             //<-------------------------Adding new Videos------------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
          
             int i = Convert.ToInt32(Session["Admin"]);
             int id1 = m.Video.Id;
@@ -359,6 +391,8 @@ namespace MvcApplication4.Controllers
         }
         public ActionResult deleteUser(string[] c)             //<-----------------------users Delete----------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
           
                 repository.deleteU(c);
                 TempData["AlertMessage"] = "User Deleted Successfully....";
@@ -366,6 +400,8 @@ namespace MvcApplication4.Controllers
         }
         public ActionResult deleteAdmi(mama m)                  //<------------------Delete Admin--------------------------------
         {
+            if (Session["Admin"] == null)
+                return RedirectToAction("../Home/Index");
             bool flg = false;
             if (m.admin.username != null)
             {
@@ -430,6 +466,8 @@ namespace MvcApplication4.Controllers
         }
         public JsonResult searchResult()
         {
+            if (Session["Admin"] == null)
+                return Json(false, JsonRequestBehavior.AllowGet);
             string name = Request["latestQuery"];
 
             if (name == "ADMIN")

@@ -29,6 +29,8 @@ namespace MvcApplication4.Controllers
         [HttpPost]
         public ActionResult addTeam(mama m)
         {
+            if (Session["Id"] == null && Session["Admin"] == null)
+                return RedirectToAction("sche");
             repository.addT(m.team);
             return RedirectToAction("sche");
 
