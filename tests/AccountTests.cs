@@ -23,7 +23,9 @@ namespace MvcApplication4.Tests
         public void UserRegistersSignsInAndSignsOut()
         {
             var site = new Site();
-            string name = Site.NewName("u");
+            string name = Site.NewName("u"), other = Site.NewName("u");
+            Register(site, other);
+            new Site().Post("/Home/signIn", "user.username", other, "user.password", "pw-" + other);
             Assert.Contains("New Account created successfully...", Register(site, name));
             site.Post("/Home/signIn", "user.username", name, "user.password", "pw-" + name);
             site.Get("/Ranking/rank");
@@ -31,6 +33,9 @@ namespace MvcApplication4.Tests
             site.Get("/Home/logout");
             Assert.Contains("Only login users ....", site.Get("/Ranking/rank"));
             Assert.Equal("/Home/Index", site.LastPath);
+            string users = AdminTests.SignedIn().Get("/AdminPanel/adminmain");
+            Assert.Contains(name + "@club.example, inactive<", users);
+            Assert.Contains(other + "@club.example, active<", users);
         }
 
         [Fact]

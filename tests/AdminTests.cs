@@ -42,7 +42,12 @@ namespace MvcApplication4.Tests
             var site = SignedIn();
             string name = Site.NewName("a");
             Assert.Contains("Admin Added Successfully...", AddAdmin(site, name));
-            Assert.Contains("Signed in as <strong>" + name + "</strong>", SignedIn(name, "pw-" + name).Get("/AdminPanel/adminmain"));
+            var added = SignedIn(name, "pw-" + name);
+            Assert.Contains("Signed in as <strong>" + name + "</strong>", added.Get("/AdminPanel/adminmain"));
+            added.Get("/AdminPanel/logout");
+            string admins = site.Get("/AdminPanel/searchResult?latestQuery=ADMIN");
+            Assert.Matches("\"username\":\"admin\",[^}]*\"status\":\"active\"", admins);
+            Assert.Matches("\"username\":\"" + name + "\",[^}]*\"status\":\"inactive\"", admins);
             Assert.Contains("Password changed successfully",
                 site.Post("/AdminPanel/chng", "admin.username", name, "admin.password", "pw-" + name, "nPass", "new", "conPass", "new"));
             Assert.Contains("Signed in as <strong>" + name + "</strong>", SignedIn(name, "new").Get("/AdminPanel/adminmain"));

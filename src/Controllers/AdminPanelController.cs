@@ -99,7 +99,7 @@ namespace MvcApplication4.Controllers
         {
             if (Session["Admin"] != null)
             {
-                 repository.signOut();
+                 repository.signOut(Convert.ToInt32(Session["Admin"]));
                 Session["Admin"] = null;
                 return RedirectToAction("../Home/Index");
             }

@@ -80,7 +80,7 @@ namespace MvcApplication4.Controllers
         }
         public ActionResult logout()
         {
-            repository.logout();
+            repository.logout(Convert.ToInt32(Session["Id"]));
             Session["Id"] = null;
             return RedirectToAction("Index");
         }

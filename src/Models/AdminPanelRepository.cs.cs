@@ -108,12 +108,14 @@ namespace MvcApplication4.Models
                 }
 
             }
-            public void signOut()
+            public void signOut(int id)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
 
-                    Admin u = db.Admins.First(x => x.status == "active");
+                    Admin u = db.Admins.FirstOrDefault(x => x.Id == id);
+                    if (u == null)
+                        return;
                     u.status = "inactive";
                     db.SaveChanges();
                 }

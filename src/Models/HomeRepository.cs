@@ -99,11 +99,11 @@ namespace MvcApplication4.Models
                 }
       }
         }
-        public void logout()
+        public void logout(int id)
         {
             using (var entity = new Database1Entities6())
             {
-                User q = entity.Users.FirstOrDefault(x => x.status=="active");
+                User q = entity.Users.FirstOrDefault(x => x.Id == id);
                 if (q == null)
                 {
                     return;

@@ -16,7 +16,7 @@ namespace MvcApplication4.Models
         // its jon is to log the user in after identfication and authorsation of the user
         int signIn(mama m,string a);
         //Its job is to logout authentication and authorisation session cookies
-        void signOut();
+        void signOut(int id);
         //Its job is to change admin password
         int change(Admin a, string newP, string conP);
         //Its job is to recret result and schedule batch number the user ended up watching on preious page 

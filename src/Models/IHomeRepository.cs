@@ -15,7 +15,7 @@ namespace MvcApplication4.Models
         //and authorisation cookies to sessions/browser
         int login(User u, string c);
         //Its job is to logout authentication and authorisation session cookies
-        void logout();
+        void logout(int id);
         //Its job is to check if a typed username is unique/ available or taken
         int CheckUsernameU(string use);
     }
