@@ -31,14 +31,14 @@ namespace MvcApplication4.Tests
             site.Upload("/AdminPanel/MnewNews", "Mnew.imgPath", "e.png", Png, "Mnew.tickerNo", "4", "Mnew.heading", "Old",
                 "Mnew.Description", "Kept description", "Mnew.detail", "Kept detail");
             site.Post("/AdminPanel/MnewNewsEdit", "Mnew.tickerNo", "4", "heading", heading, "Description", "", "detail", "");
-            site.Post("/AdminPanel/TnewNewsEdit", "Tnew.Id", "0", "Id", "5", "date", "", "news", news, "detail", "");
+            site.Post("/AdminPanel/TnewNewsEdit", "Tnew.Id", "5", "date", "", "news", news, "detail", "");
             string home = site.Get("/");
             Assert.Contains("<h3>" + heading + "</h3>\n        <p>Kept description</p>\n        <p>Kept detail</p>", home.Replace("\r", ""));
             Assert.Contains("2026-07-05: <strong>" + news + "</strong> He played twelve seasons", home);
             Assert.Contains("Some Error while Editing News...",
                 site.Post("/AdminPanel/MnewNewsEdit", "Mnew.tickerNo", "4", "heading", "", "Description", "", "detail", ""));
             Assert.Contains("Some Error while Editing Transfer News...",
-                site.Post("/AdminPanel/TnewNewsEdit", "Tnew.Id", "0", "Id", "5", "date", "", "news", "", "detail", ""));
+                site.Post("/AdminPanel/TnewNewsEdit", "Tnew.Id", "5", "date", "", "news", "", "detail", ""));
         }
 
         private static string AddTeam(Site site, string name)

@@ -219,7 +219,7 @@ namespace MvcApplication4.Controllers
 
             if(p.Tnew.date != null || p.Tnew.news != null || p.Tnew.detail != null)
             {
-                repository.TeditNewsI(nW);
+                repository.TeditNewsI(p.Tnew);
             }
             else
             {
