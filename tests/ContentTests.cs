@@ -111,6 +111,7 @@ namespace MvcApplication4.Tests
             Assert.Contains("User Deleted Successfully....", page);
             Assert.DoesNotContain(first, page);
             Assert.DoesNotContain(second, page);
+            Assert.Contains("User Deleted Successfully....", site.Get("/AdminPanel/deleteUser"));
         }
     }
 }

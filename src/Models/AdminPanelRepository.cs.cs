@@ -401,7 +401,9 @@ namespace MvcApplication4.Models
                     if (f != null)
                     {
 
-                        re rw = db.res.First(x => x.TeamId == r.TeamId);
+                        re rw = db.res.FirstOrDefault(x => x.TeamId == r.TeamId);
+                        if (rw == null)
+                            return 0;
                         rw.TeamId = f.Id;
                         if (r.win > 0)
                             rw.win = r.win;
@@ -461,14 +463,16 @@ namespace MvcApplication4.Models
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-
+                    if (t == null)
+                        return;
 
 
                     for (int i = 0; i < t.Count(); i++)
                     {
                         int pq = Convert.ToInt32(t[i]);
                         User hh = db.Users.FirstOrDefault(x => x.Id == pq);
-                        db.Users.Remove(hh);
+                        if (hh != null)
+                            db.Users.Remove(hh);
                         db.SaveChanges();
 
                     }
