@@ -83,8 +83,10 @@ namespace MvcApplication4.Models
                         mail.IsBodyHtml = true;
                         SmtpClient smtp = new SmtpClient();
                         smtp.UseDefaultCredentials = false;
-                        smtp.Credentials = new System.Net.NetworkCredential("noreply@mail.example", "<smtp-password>");// Enter seders User name and password
+                        smtp.Credentials = new System.Net.NetworkCredential("noreply@mail.example", System.Web.Configuration.WebConfigurationManager.AppSettings["NoreplyMailPassword"]);// the sender's password is set in Web.config
                         smtp.Send(mail);
+                        smtp.Dispose();
+                        mail.Dispose();
                         return 0;
                        
                     }

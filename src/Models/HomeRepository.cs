@@ -70,10 +70,12 @@ namespace MvcApplication4.Models
 
                     System.Net.Mail.SmtpClient S = new System.Net.Mail.SmtpClient();
                     S.UseDefaultCredentials = false;
-                    S.Credentials = new System.Net.NetworkCredential("sender@mail.example", "SMTP_PASSWORD");
+                    S.Credentials = new System.Net.NetworkCredential("sender@mail.example", System.Web.Configuration.WebConfigurationManager.AppSettings["SenderMailPassword"]);
 
 
                     S.Send(s);
+                    S.Dispose();
+                    s.Dispose();
                     return 0;
                 }
                 else
