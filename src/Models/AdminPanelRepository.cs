@@ -16,16 +16,15 @@ namespace MvcApplication4.Models
 {
     public class AdminPanelRepository : IAdminPanelRepository
     {
-            public mama main(int trr )
+            public mama main(int adminId)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
 
-                    List<Admin> list = new List<Admin>();
-                    list = db.Admins.Select(x => x).ToList();
+                    List<Admin> list = db.Admins.Select(x => x).ToList();
                     ProAdmin proa = new ProAdmin();
                     proa.list = list;
-                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == trr);
+                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == adminId);
                     mama ss = new mama();
                     ss.gend=db.Users.Select(x=>x).Where(x=>x.gender.Equals("Male")).Count();
                     ss.active = db.Users.Select(x => x).Where(x => x.status.Equals("active")).Count();
@@ -40,11 +39,11 @@ namespace MvcApplication4.Models
         
             // SIGN UP 
 
-            public int signUp(Admin kj)
+            public int signUp(Admin admin)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    Admin u = db.Admins.FirstOrDefault(x => x.username == kj.username);
+                    Admin u = db.Admins.FirstOrDefault(x => x.username == admin.username);
 
                     if (u != null)
                     {
@@ -52,7 +51,7 @@ namespace MvcApplication4.Models
                     }
                     //adding the data to the DATABASE USING LINQ.
                     
-                    db.Admins.Add(kj);
+                    db.Admins.Add(admin);
                     db.SaveChanges();
                     return 0;
 
@@ -62,11 +61,11 @@ namespace MvcApplication4.Models
 
             //FOR SIGN-IN
 
-            public int signIn(mama m, string ww)
+            public int signIn(mama m, string button)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    if (Convert.ToInt32(ww) == 4)
+                    if (Convert.ToInt32(button) == 4)
                     {
                         Admin k = db.Admins.FirstOrDefault(x => x.username == m.admin.username);
                         if (k == null)
@@ -78,8 +77,7 @@ namespace MvcApplication4.Models
                         mail.To.Add(k.email);
                         mail.From = new MailAddress("noreply@mail.example");
                         mail.Subject = "Login Password";
-                        string p = "Your Password is " + k.password + ". You are The Admin. It was my decision to make you an admin. Don't make me regret this. So be a professional and take you responsibilities seriously. From now on don't make this type of stupid mistake." + Environment.NewLine + "Regards: Sam Carter";
-                        mail.Body = p;
+                        mail.Body = "Your Password is " + k.password + ". You are The Admin. It was my decision to make you an admin. Don't make me regret this. So be a professional and take you responsibilities seriously. From now on don't make this type of stupid mistake." + Environment.NewLine + "Regards: Sam Carter";
                         mail.IsBodyHtml = true;
                         SmtpClient smtp = new SmtpClient();
                         smtp.UseDefaultCredentials = false;
@@ -154,15 +152,14 @@ namespace MvcApplication4.Models
 
             }
 
-            public mama adminNews(int trr)
+            public mama adminNews(int adminId)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    List<Admin> list = new List<Admin>();
-                    list = db.Admins.Select(x => x).ToList();
+                    List<Admin> list = db.Admins.Select(x => x).ToList();
                     ProAdmin proa = new ProAdmin();
                     proa.list = list;
-                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == trr);
+                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == adminId);
                     if (proa.profile != null)
                     {
                         mama ss = new mama();
@@ -179,7 +176,7 @@ namespace MvcApplication4.Models
                 }
             }
 
-            public void MnewNewsI(MainN n, string dsd)
+            public void MnewNewsI(MainN n, string imgPath)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
@@ -189,7 +186,7 @@ namespace MvcApplication4.Models
                     t.heading = n.heading;
                     t.Description = n.Description;
                     t.detail = n.detail;
-                    t.imgPath = dsd;
+                    t.imgPath = imgPath;
                     try
                     {
                         db.SaveChanges();
@@ -293,15 +290,14 @@ namespace MvcApplication4.Models
                 }
             }
 
-            public mama editNewsPage(int trr)
+            public mama editNewsPage(int adminId)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    List<Admin> list = new List<Admin>();
-                    list = db.Admins.Select(x => x).ToList();
+                    List<Admin> list = db.Admins.Select(x => x).ToList();
                     ProAdmin proa = new ProAdmin();
                     proa.list = list;
-                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == trr);
+                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == adminId);
 
                     mama ss = new mama();
                     ss.mamaPro = proa;
@@ -311,15 +307,14 @@ namespace MvcApplication4.Models
                 }
             }
 
-            public mama schedule(int trr)
+            public mama schedule(int adminId)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    List<Admin> list = new List<Admin>();
-                    list = db.Admins.Select(x => x).ToList();
+                    List<Admin> list = db.Admins.Select(x => x).ToList();
                     ProAdmin proa = new ProAdmin();
                     proa.list = list;
-                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == trr);
+                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == adminId);
 
                     mama ss = new mama();
                     ss.mamaPro = proa;
@@ -337,11 +332,11 @@ namespace MvcApplication4.Models
                     re rw = db.res.FirstOrDefault(x => x.TeamId == id);
                     if (rw != null)
                         db.res.Remove(rw);
-                    Team tee = db.Teams.FirstOrDefault(x => x.Id == id);
+                    Team team = db.Teams.FirstOrDefault(x => x.Id == id);
 
-                    if (tee != null)
+                    if (team != null)
                     {
-                        db.Teams.Remove(tee);
+                        db.Teams.Remove(team);
 
                         db.SaveChanges();
                         return 0;
@@ -351,15 +346,14 @@ namespace MvcApplication4.Models
                 }
             }
 
-            public mama resul(int trr)
+            public mama resul(int adminId)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    List<Admin> list = new List<Admin>();
-                    list = db.Admins.Select(x => x).ToList();
+                    List<Admin> list = db.Admins.Select(x => x).ToList();
                     ProAdmin proa = new ProAdmin();
                     proa.list = list;
-                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == trr);
+                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == adminId);
 
                     mama ss = new mama();
                     ss.photoList = db.photos.Select(x => x).ToList();
@@ -422,15 +416,14 @@ namespace MvcApplication4.Models
 
             }
 
-            public mama photo(int trr)
+            public mama photo(int adminId)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    List<Admin> list = new List<Admin>();
-                    list = db.Admins.Select(x => x).ToList();
+                    List<Admin> list = db.Admins.Select(x => x).ToList();
                     ProAdmin proa = new ProAdmin();
                     proa.list = list;
-                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == trr);
+                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == adminId);
 
                     
                     mama ss = new mama();
@@ -443,15 +436,14 @@ namespace MvcApplication4.Models
                 }
             }
 
-            public mama video(int trr)
+            public mama video(int adminId)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    List<Admin> list = new List<Admin>();
-                    list = db.Admins.Select(x => x).ToList();
+                    List<Admin> list = db.Admins.Select(x => x).ToList();
                     ProAdmin proa = new ProAdmin();
                     proa.list = list;
-                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == trr);
+                    proa.profile = db.Admins.FirstOrDefault(x => x.Id == adminId);
                     
                     mama ss = new mama();
                     ss.mamaPro = proa;
@@ -461,20 +453,20 @@ namespace MvcApplication4.Models
                 }
             }
 
-            public void deleteU(string[] t)
+            public void deleteU(string[] ids)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    if (t == null)
+                    if (ids == null)
                         return;
 
 
-                    for (int i = 0; i < t.Count(); i++)
+                    for (int i = 0; i < ids.Count(); i++)
                     {
-                        int pq = Convert.ToInt32(t[i]);
-                        User hh = db.Users.FirstOrDefault(x => x.Id == pq);
-                        if (hh != null)
-                            db.Users.Remove(hh);
+                        int id = Convert.ToInt32(ids[i]);
+                        User user = db.Users.FirstOrDefault(x => x.Id == id);
+                        if (user != null)
+                            db.Users.Remove(user);
                         db.SaveChanges();
 
                     }
@@ -486,15 +478,15 @@ namespace MvcApplication4.Models
 
             }
 
-            public int deleteAdmi(string userNam)
+            public int deleteAdmi(string username)
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
 
-                    Admin hh = db.Admins.FirstOrDefault(x => x.username == userNam);
-                    if (hh != null)
+                    Admin admin = db.Admins.FirstOrDefault(x => x.username == username);
+                    if (admin != null)
                     {
-                        db.Admins.Remove(hh);
+                        db.Admins.Remove(admin);
                         db.SaveChanges();
                         return 0;
                     }
@@ -505,46 +497,46 @@ namespace MvcApplication4.Models
             }
 
             //FOR ASSINGING  V.PATH  TO THE DATABASE .
-            public void uploadPhoto(int pos,string to)
+            public void uploadPhoto(int pos, string path)
             {
-                using (Database1Entities6 c = new Database1Entities6())
+                using (Database1Entities6 db = new Database1Entities6())
                 {
 
-                    photo n = c.photos.First(x => x.Id == pos);
+                    photo n = db.photos.First(x => x.Id == pos);
                     if (n != null)
                     {
 
-                        n.path = to;
+                        n.path = path;
 
-                        c.SaveChanges();
+                        db.SaveChanges();
                     }
 
                 }
             }
 
-            public void uploadVideo(int pos, string to)
+            public void uploadVideo(int pos, string path)
             {
-                using (Database1Entities6 c = new Database1Entities6())
+                using (Database1Entities6 db = new Database1Entities6())
                 {
 
-                    video n = c.videos.First(x => x.Id == pos);
+                    video n = db.videos.First(x => x.Id == pos);
                     if (n != null)
                     {
 
-                        n.urlstring = to;
+                        n.urlstring = path;
 
-                        c.SaveChanges();
+                        db.SaveChanges();
                     }
 
                 }
             }
 
-            public int CheckUsernameA(string use)
+            public int CheckUsernameA(string username)
             {
-                using (Database1Entities6 c = new Database1Entities6())
+                using (Database1Entities6 db = new Database1Entities6())
                 {
-                    Admin p = c.Admins.FirstOrDefault(x => x.username == use);
-                    if (p == null)
+                    Admin admin = db.Admins.FirstOrDefault(x => x.username == username);
+                    if (admin == null)
                     {
                         return 0;
                     }
@@ -563,28 +555,22 @@ namespace MvcApplication4.Models
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    List<User> list = new List<User>();
-                    list = db.Users.Select(x => x).ToList();
-                    return list;
+                    return db.Users.Select(x => x).ToList();
                 }
             }
             public List<Team> getTeamList()
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    List<Team> list = new List<Team>();
                     db.Configuration.ProxyCreationEnabled = false;
-                    list = db.Teams.Select(x => x).ToList();
-                    return list;
+                    return db.Teams.Select(x => x).ToList();
                 }
             }
             public List<Admin> getAdminList()
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    List<Admin> list = new List<Admin>();
-                    list = db.Admins.Select(x => x).ToList();
-                    return list;
+                    return db.Admins.Select(x => x).ToList();
                 }
             }
 
@@ -592,10 +578,8 @@ namespace MvcApplication4.Models
             {
                 using (Database1Entities6 db = new Database1Entities6())
                 {
-                    List<re> list = new List<re>();
                     db.Configuration.ProxyCreationEnabled = false;
-                    list = db.res.Select(x => x).ToList();
-                    return list;
+                    return db.res.Select(x => x).ToList();
                 }
             }
           
