@@ -14,10 +14,10 @@ namespace MvcApplication4.Models
             var n = entity.MainNs.Select(x => x).ToList();
 
             var t=entity.TransferNs.Select(x=>x).ToList();
-            Newss abc = new Newss { mNew = n,tNew=t };
-            abc.resultBatch = entity.res.Select(x => x).ToList().Count;
-            abc.scheduleBatch = (entity.Teams.Select(x => x).ToList().Count)/2;
-            mama obj = new mama { mamaNews = abc };
+            Newss newss = new Newss { mNew = n,tNew=t };
+            newss.resultBatch = entity.res.Select(x => x).ToList().Count;
+            newss.scheduleBatch = (entity.Teams.Select(x => x).ToList().Count)/2;
+            mama obj = new mama { mamaNews = newss };
             obj.photoList = entity.photos.Select(x => x).ToList();
             return obj;
             }
@@ -44,11 +44,11 @@ namespace MvcApplication4.Models
             }
         }
 
-        public int login(User u,string c)
+        public int login(User u, string button)
         {
             using (var entity = new Database1Entities6())
             {
-                if (Convert.ToInt32(c) == 5)
+                if (Convert.ToInt32(button) == 5)
                 {
                     User e = entity.Users.FirstOrDefault(x => x.username == u.username);
                     if (e == null)
@@ -56,26 +56,24 @@ namespace MvcApplication4.Models
 
                         return -1; // no such user found
                     }
-                    System.Net.Mail.MailMessage s = new System.Net.Mail.MailMessage();
+                    System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage();
 
-                    s.To.Add(e.email);// sending password to the user
+                    mail.To.Add(e.email);// sending password to the user
 
-                    s.From = new System.Net.Mail.MailAddress("sender@mail.example");
-                    s.Subject = "Login Password";
-                    String n = "Your Password is " + e.password + ". From now on don't make this type of stupid mistake."+System.Environment.NewLine+"Regards: Support Team";
+                    mail.From = new System.Net.Mail.MailAddress("sender@mail.example");
+                    mail.Subject = "Login Password";
+                    mail.Body = "Your Password is " + e.password + ". From now on don't make this type of stupid mistake."+System.Environment.NewLine+"Regards: Support Team";
 
-                    s.Body = (n);
+                    mail.IsBodyHtml = true;
 
-                    s.IsBodyHtml = true;
-
-                    System.Net.Mail.SmtpClient S = new System.Net.Mail.SmtpClient();
-                    S.UseDefaultCredentials = false;
-                    S.Credentials = new System.Net.NetworkCredential("sender@mail.example", System.Web.Configuration.WebConfigurationManager.AppSettings["SenderMailPassword"]);
+                    System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
+                    smtp.UseDefaultCredentials = false;
+                    smtp.Credentials = new System.Net.NetworkCredential("sender@mail.example", System.Web.Configuration.WebConfigurationManager.AppSettings["SenderMailPassword"]);
 
 
-                    S.Send(s);
-                    S.Dispose();
-                    s.Dispose();
+                    smtp.Send(mail);
+                    smtp.Dispose();
+                    mail.Dispose();
                     return 0;
                 }
                 else
@@ -116,11 +114,11 @@ namespace MvcApplication4.Models
             }
         }
 
-        public int CheckUsernameU(string use)
+        public int CheckUsernameU(string username)
         {
             using (var entity = new Database1Entities6())
             {
-                User q = entity.Users.FirstOrDefault(x => x.username == use);
+                User q = entity.Users.FirstOrDefault(x => x.username == username);
                 if (q == null)
                 {
 

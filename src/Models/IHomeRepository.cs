@@ -13,7 +13,7 @@ namespace MvcApplication4.Models
         int saveUser(User u);
         //Its job is to login the user in if authentication tests are valid and creates and save authentication
         //and authorisation cookies to sessions/browser
-        int login(User u, string c);
+        int login(User u, string button);
         //Its job is to logout authentication and authorisation session cookies
         void logout(int id);
         //Its job is to check if a typed username is unique/ available or taken
