@@ -14,15 +14,15 @@ namespace MvcApplication4.Models
             var n = entity.MainNs.Select(x => x).ToList();
 
             var t = entity.TransferNs.Select(x => x).ToList();
-            Newss abc = new Newss { mNew = n, tNew = t };
-            abc.resultBatch = entity.res.Select(x => x).ToList().Count;
-            abc.scheduleBatch = (entity.Teams.Select(x=>x).ToList().Count)/2;
+            Newss newss = new Newss { mNew = n, tNew = t };
+            newss.resultBatch = entity.res.Select(x => x).ToList().Count;
+            newss.scheduleBatch = (entity.Teams.Select(x=>x).ToList().Count)/2;
 
             commu cm=new commu();
 
-            cm.onjN = abc;
+            cm.onjN = newss;
 
-            mama obj = new mama { mamaCommu =cm,mamaNews = abc };
+            mama obj = new mama { mamaCommu =cm,mamaNews = newss };
             obj.photoList = entity.photos.Select(x => x).ToList();
             return obj;
             }

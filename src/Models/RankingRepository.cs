@@ -13,20 +13,20 @@ namespace MvcApplication4.Models
             var n = entity.MainNs.Select(x => x).ToList();
 
             var t = entity.TransferNs.Select(x => x).ToList();
-            Newss abc = new Newss { mNew = n, tNew = t };
-            abc.resultBatch = entity.res.Select(x => x).ToList().Count;
-            abc.scheduleBatch = (entity.Teams.Select(x => x).ToList().Count) / 2;
+            Newss newss = new Newss { mNew = n, tNew = t };
+            newss.resultBatch = entity.res.Select(x => x).ToList().Count;
+            newss.scheduleBatch = (entity.Teams.Select(x => x).ToList().Count) / 2;
 
 
             ranki obj = new ranki();
 
-            obj.onjN = abc;
-            mama rrr =new mama ();
-            rrr.photoList = entity.photos.Select(x => x).ToList();
+            obj.onjN = newss;
+            mama ma = new mama();
+            ma.photoList = entity.photos.Select(x => x).ToList();
 
-            rrr.mamaRanki = obj;
-            rrr.mamaNews = abc;
-            return rrr;
+            ma.mamaRanki = obj;
+            ma.mamaNews = newss;
+            return ma;
             }
         }
     }

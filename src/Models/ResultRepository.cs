@@ -41,17 +41,17 @@ namespace MvcApplication4.Models
                 //newss is assigned to mamaNews class in mama object which is returned
                 ma.mamaNews = newss;
                 //The results records are here retrieved from the database
-                List<re> rere = db.res.Select(x => x).ToList();
+                List<re> results = db.res.Select(x => x).ToList();
                 //An empty list of strings is here created
-                List<string> na = new List<string>();
+                List<string> names = new List<string>();
                 //the results list is here iterated for retrieval of the respective team's name 
                 //for the teamId that each of the result objects has.
                 //iteration is required to add backs the appropriate team names after submission of result form
-                for (int i = 0; i < rere.Count; i++)
+                for (int i = 0; i < results.Count; i++)
                 {
                     // Runs one extra query per result row, so the page cost grows with the number
                     // of results.
-                    int teamI = rere[i].TeamId;
+                    int teamI = results[i].TeamId;
                     // The lookup is by primary key, so it matches at most one team.
                     Team t = db.Teams.FirstOrDefault(x => x.Id == teamI);
                     // A result whose team is gone adds no name. After that, names no longer line
@@ -59,15 +59,15 @@ namespace MvcApplication4.Models
                     if (t != null)
                     {
                         //each team name is added to the empty list of strings
-                        na.Add(t.name);
+                        names.Add(t.name);
                     }
                 }
                 //Teamresult object is created
                 Teamresult tre = new Teamresult();
                 //resultList attribute is assigned results result objects
-                tre.resultList = rere;
+                tre.resultList = results;
                 //names attribute is assigned the team names of the result objects
-                tre.names = na;
+                tre.names = names;
                 //Teamresult object news attibute is assigned the newss object holding all news
                 tre.onjN = newss;
                 //Teamresult object teams attibute is assigned a list of all team objects
