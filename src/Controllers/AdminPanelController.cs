@@ -60,15 +60,15 @@ namespace MvcApplication4.Controllers
         [HttpPost]
         public ActionResult signin(mama m)
         {
-            String addr = Request["a"];
+            String button = Request["a"];
             bool flg = false;
-            if (m.admin.username != null && (m.admin.password != null || addr == "4"))
+            if (m.admin.username != null && (m.admin.password != null || button == "4"))
             {
                 flg = true;
             }
             if (ModelState.IsValid || flg)
             {
-                int i = repository.signIn(m, addr);
+                int i = repository.signIn(m, button);
                 if (i > 0)
                 {
                     Session["Admin"] = i;
@@ -162,21 +162,20 @@ namespace MvcApplication4.Controllers
         {
             if (Session["Admin"] == null)
                 return RedirectToAction("../Home/Index");
-            string p1 = "";
+            string imgPath = "";
             if (Request.Files[0].ContentLength > 0)
             {
                 var picture = Request.Files[0];
                 String savePath = "~/images/";
-                bool isExists = System.IO.Directory.Exists(Server.MapPath(savePath));
-                if (!isExists)
+                if (!Directory.Exists(Server.MapPath(savePath)))
                 {
-                    System.IO.Directory.CreateDirectory(Server.MapPath(savePath));
+                    Directory.CreateDirectory(Server.MapPath(savePath));
                 }
-                picture.SaveAs(Server.MapPath("~/images/" + Path.GetFileName(picture.FileName)));
-                p1 = "../images//" + Path.GetFileName(picture.FileName);
+                picture.SaveAs(Server.MapPath(savePath + Path.GetFileName(picture.FileName)));
+                imgPath = "../images//" + Path.GetFileName(picture.FileName);
 
             }
-            repository.MnewNewsI(p.Mnew,p1);
+            repository.MnewNewsI(p.Mnew, imgPath);
             return RedirectToAction("adminmain");
         }
         [HttpPost]
@@ -331,23 +330,21 @@ namespace MvcApplication4.Controllers
                 return RedirectToAction("../Home/Index");
             if (ModelState.IsValid)
             {
-                int i = Convert.ToInt32(Session["Admin"]);
-                int id1 = m.Photo.Id;
-                string p1 = "";
+                int pos = m.Photo.Id;
+                string path = "";
                 if (Request.Files[0].ContentLength > 0)
                 {
-                    var picture1 = Request.Files[0];
+                    var picture = Request.Files[0];
                     string savePath = "~/images/";
-                    bool isExists = System.IO.Directory.Exists(Server.MapPath(savePath));
-                    if (!isExists)
+                    if (!Directory.Exists(Server.MapPath(savePath)))
                     {
-                        System.IO.Directory.CreateDirectory(Server.MapPath(savePath));
+                        Directory.CreateDirectory(Server.MapPath(savePath));
                     }
-                    picture1.SaveAs(Server.MapPath("~/images/" + Path.GetFileName(picture1.FileName)));
-                    p1 = "../images/" + Path.GetFileName(picture1.FileName);
+                    picture.SaveAs(Server.MapPath(savePath + Path.GetFileName(picture.FileName)));
+                    path = "../images/" + Path.GetFileName(picture.FileName);
 
                 }
-                repository.uploadPhoto(id1, p1);
+                repository.uploadPhoto(pos, path);
 
                 return RedirectToAction("adminmain");
             }
@@ -369,23 +366,21 @@ namespace MvcApplication4.Controllers
             if (Session["Admin"] == null)
                 return RedirectToAction("../Home/Index");
          
-            int i = Convert.ToInt32(Session["Admin"]);
-            int id1 = m.Video.Id;
-            string p1 = "";
+            int pos = m.Video.Id;
+            string path = "";
             if (Request.Files[0].ContentLength > 0)
             {
-                var picture1 = Request.Files[0];
+                var file = Request.Files[0];
                 string savePath = "~/Videoss/";
-                bool isExists = System.IO.Directory.Exists(Server.MapPath(savePath));
-                if (!isExists)
+                if (!Directory.Exists(Server.MapPath(savePath)))
                 {
-                    System.IO.Directory.CreateDirectory(Server.MapPath(savePath));
+                    Directory.CreateDirectory(Server.MapPath(savePath));
                 }
-                picture1.SaveAs(Server.MapPath("~/Videoss/" + Path.GetFileName(picture1.FileName)));
-                p1 = "../Videoss/" + Path.GetFileName(picture1.FileName);
+                file.SaveAs(Server.MapPath(savePath + Path.GetFileName(file.FileName)));
+                path = "../Videoss/" + Path.GetFileName(file.FileName);
 
             }
-            repository.uploadVideo(id1, p1);
+            repository.uploadVideo(pos, path);
 
             return RedirectToAction("adminmain");
         }
@@ -441,9 +436,8 @@ namespace MvcApplication4.Controllers
         }
         public JsonResult  CheckUsername()              //<--------------------CheckUsername for ajax------------------
         {
-            string Username = Request["username"];
-            int br = repository.CheckUsernameA(Username);
-            if (br == 0)
+            string username = Request["username"];
+            if (repository.CheckUsernameA(username) == 0)
             {
                 return Json(true, JsonRequestBehavior.AllowGet);
             }

@@ -44,16 +44,16 @@ namespace MvcApplication4.Controllers
         [HttpPost]
         public ActionResult signIn(mama m)
         {
-            String add = Request["f"];
+            String button = Request["f"];
             bool b = false;
-            if (m.user.username != null && (m.user.password != null || add == "5"))
+            if (m.user.username != null && (m.user.password != null || button == "5"))
             {
                 b = true;
             }
             if (ModelState.IsValid || b)
             {
 
-                int i = repository.login(m.user, add);
+                int i = repository.login(m.user, button);
                 if (i < 0)
                 {
                     TempData["AlertMessage"] = "Invalid Username Or Password. Try Again...";
@@ -86,9 +86,8 @@ namespace MvcApplication4.Controllers
         }
         public JsonResult  CheckUsername()
         {
-            string Username = Request["username"];
-            int br = repository.CheckUsernameU(Username);
-            if(br == 0)
+            string username = Request["username"];
+            if (repository.CheckUsernameU(username) == 0)
             {
                 
                 return Json(true, JsonRequestBehavior.AllowGet);
