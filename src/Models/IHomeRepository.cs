@@ -17,6 +17,6 @@ namespace MvcApplication4.Models
         //Its job is to logout authentication and authorisation session cookies
         void logout(int id);
         //Its job is to check if a typed username is unique/ available or taken
-        int CheckUsernameU(string use);
+        int CheckUsernameU(string username);
     }
 }
